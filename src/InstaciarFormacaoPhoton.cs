@@ -38,6 +38,7 @@ public class InstaciarFormacaoPhoton : MonoBehaviour
 	void Start()
 	{
 		LoadPrefabs();
+		Arena();
 	}
 
 	/// <summary>

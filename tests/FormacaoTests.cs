@@ -51,3 +51,62 @@ public class FormacaoTests
 		Assert.Throws<ArgumentException>(() => EngineLoop.RunFrame(Cenas.Quadro));
 	}
 }
+
+public class MenuEOnlineTests
+{
+	[Fact]
+	public void Menu_CarregaPalhetasEGoleiroDasPastasBot()
+	{
+		// The same names stand in PPadrao/ and PPadraoBot/: with the first set moved aside, only
+		// the Bot folders can give the formation.
+		string pasta = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources");
+		foreach (string nome in new[] { "PPadrao", "PGoleiro" })
+		{
+			System.IO.Directory.Move(System.IO.Path.Combine(pasta, nome), System.IO.Path.Combine(pasta, nome + ".fora"));
+		}
+		try
+		{
+			Cenas.Formacao(true);
+			PlayerPrefs.SetString("pLeftInstanciar", "PalhetaRosa");
+			PlayerPrefs.SetString("goleiroInstanciar", "GoleiroAtaquePreto");
+			EngineLoop.RunFrame(Cenas.Quadro);
+			Assert.Equal(new[] { "PalhetaRosa_Left(Clone)", "Rigth(Clone)", "GoleiroAtaquePreto(Clone)", "FundoPadrao(Clone)", "MascaraPadrao(Clone)" },
+				FormacaoTests.Formacao().Select(f => f.Split(' ')[0]));
+		}
+		finally
+		{
+			foreach (string nome in new[] { "PPadrao", "PGoleiro" })
+			{
+				System.IO.Directory.Move(System.IO.Path.Combine(pasta, nome + ".fora"), System.IO.Path.Combine(pasta, nome));
+			}
+		}
+	}
+
+	[Fact]
+	public void Online_ColocaPalhetasParadasEDesligaOComponente()
+	{
+		Cenas.Online();
+		EngineLoop.RunFrame(Cenas.Quadro);
+		InstaciarFormacaoOnline online = UnityEngine.Object.FindObjectOfType<InstaciarFormacaoOnline>();
+		Assert.Equal("Left(Clone) PosPL (-2.00, -3.00, 0.00)", $"{online.gl.name} {online.gl.transform.parent.gameObject.name} {online.gl.transform.position}");
+		Assert.Equal("Rigth(Clone) PosPR (2.00, -3.00, 0.00)", $"{online.gr.name} {online.gr.transform.parent.gameObject.name} {online.gr.transform.position}");
+		Assert.Equal("GoleiroPadrao(Clone) PosGoleiro (0.00, -4.50, 0.00)", $"{online.gg.name} {online.gg.transform.parent.gameObject.name} {online.gg.transform.position}");
+		Assert.False(online.gl.GetComponent<PalhetaL>().enabled);
+		Assert.False(online.gr.GetComponent<PalhetaR>().enabled);
+		Assert.False(online.enabled);
+	}
+
+	[Fact]
+	public void Photon_ResolveAsEscolhasEColocaAArena()
+	{
+		InstaciarFormacaoPhoton photon = Cenas.Online();
+		PlayerPrefs.SetString("pLeftInstanciar", "PalhetaPsiquicaVerde");
+		PlayerPrefs.SetString("pRigthtInstanciar", "PalhetaVermelha");
+		PlayerPrefs.SetString("goleiroInstanciar", "GoleiroLeftPreto");
+		PlayerPrefs.SetString("fundoInstanciar", "FundoFutsal");
+		EngineLoop.RunFrame(Cenas.Quadro);
+		Assert.Equal("PalhetaPsiquicaVerde_Left Rigth1 GoleiroLeftPreto", $"{photon.palhetaL.name} {photon.palhetaR.name} {photon.goleiro.name}");
+		Assert.Equal(new[] { "FundoFutsal(Clone) under Fundo", "MascaraPadrao(Clone) under Mascara" },
+			GameObject.FindGameObjectsWithTag("Arena").Select(g => $"{g.name} under {g.transform.parent.gameObject.name}"));
+	}
+}
