@@ -267,6 +267,9 @@ public class Game : MonoBehaviour
 	public void DesativeFormacao()
 	{
 		escolhaFormacao.Selecionado();
+		// The countdown stops and resets to 15 on confirm too, so it cannot close the panel again.
+		ativeTimeFormacao = false;
+		timeFechar = 15;
 		// Setting time just past 60.1 keeps the half-time window from opening the panel a second
 		// time.
 		time = 60.12f;
@@ -300,12 +303,9 @@ public class Game : MonoBehaviour
 	{
 		timeFechar -= Time.deltaTime;
 
-		// The countdown resets to 15 so a later panel starts from the full time.
 		if(timeFechar <= 0)
 		{
 			DesativeFormacao();
-			ativeTimeFormacao = false;
-			timeFechar = 15;
 		}
 	}
 
