@@ -32,7 +32,8 @@ public static class Program
 		{
 			foreach (GameObject palheta in GameObject.FindGameObjectsWithTag("Palheta"))
 			{
-				Console.WriteLine($"  {palheta.name}: PalhetaL enabled {palheta.GetComponent<PalhetaL>()?.enabled}, PalhetaR enabled {palheta.GetComponent<PalhetaR>()?.enabled}");
+				Behaviour controle = (Behaviour)palheta.GetComponent<PalhetaL>() ?? palheta.GetComponent<PalhetaR>();
+				Console.WriteLine($"  {palheta.name}: {controle.GetType().Name} enabled {controle.enabled}");
 			}
 			Console.WriteLine($"  InstaciarFormacaoOnline enabled: {UnityEngine.Object.FindObjectOfType<InstaciarFormacaoOnline>().enabled}");
 			Console.WriteLine($"  InstaciarFormacaoPhoton resolved: palhetaL {photon.palhetaL?.name}, palhetaR {photon.palhetaR?.name}, goleiro {photon.goleiro?.name}");
