@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -59,10 +60,10 @@ public class MenuEOnlineTests
 	{
 		// The same names stand in PPadrao/ and PPadraoBot/: with the first set moved aside, only
 		// the Bot folders can give the formation.
-		string pasta = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources");
+		string pasta = Path.Combine(AppContext.BaseDirectory, "Resources");
 		foreach (string nome in new[] { "PPadrao", "PGoleiro" })
 		{
-			System.IO.Directory.Move(System.IO.Path.Combine(pasta, nome), System.IO.Path.Combine(pasta, nome + ".fora"));
+			Directory.Move(Path.Combine(pasta, nome), Path.Combine(pasta, nome + ".fora"));
 		}
 		try
 		{
@@ -77,7 +78,7 @@ public class MenuEOnlineTests
 		{
 			foreach (string nome in new[] { "PPadrao", "PGoleiro" })
 			{
-				System.IO.Directory.Move(System.IO.Path.Combine(pasta, nome + ".fora"), System.IO.Path.Combine(pasta, nome));
+				Directory.Move(Path.Combine(pasta, nome + ".fora"), Path.Combine(pasta, nome));
 			}
 		}
 	}
@@ -88,9 +89,10 @@ public class MenuEOnlineTests
 		Cenas.Online();
 		EngineLoop.RunFrame(Cenas.Quadro);
 		InstaciarFormacaoOnline online = UnityEngine.Object.FindObjectOfType<InstaciarFormacaoOnline>();
-		Assert.Equal("Left(Clone) PosPL (-2.00, -3.00, 0.00)", $"{online.gl.name} {online.gl.transform.parent.gameObject.name} {online.gl.transform.position}");
-		Assert.Equal("Rigth(Clone) PosPR (2.00, -3.00, 0.00)", $"{online.gr.name} {online.gr.transform.parent.gameObject.name} {online.gr.transform.position}");
-		Assert.Equal("GoleiroPadrao(Clone) PosGoleiro (0.00, -4.50, 0.00)", $"{online.gg.name} {online.gg.transform.parent.gameObject.name} {online.gg.transform.position}");
+		Assert.Equal(new[] {
+			"Left(Clone) PosPL (-2.00, -3.00, 0.00)",
+			"Rigth(Clone) PosPR (2.00, -3.00, 0.00)",
+			"GoleiroPadrao(Clone) PosGoleiro (0.00, -4.50, 0.00)" }, FormacaoTests.Formacao().Take(3));
 		Assert.False(online.gl.GetComponent<PalhetaL>().enabled);
 		Assert.False(online.gr.GetComponent<PalhetaR>().enabled);
 		Assert.False(online.enabled);
