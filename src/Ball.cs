@@ -11,10 +11,7 @@ public class Ball : MonoBehaviour
 	/// </summary>
 	public void ColocaAlfa(int velocidade)
 	{
-		SpriteRenderer sprite = GetComponent<SpriteRenderer>();
-		Color cor = sprite.color;
-		cor.a = Mathf.PingPong(Time.time * velocidade, 1f);
-		sprite.color = cor;
+		Alfa(Mathf.PingPong(Time.time * velocidade, 1f));
 	}
 
 	/// <summary>
@@ -22,9 +19,14 @@ public class Ball : MonoBehaviour
 	/// </summary>
 	public void TiraAlfa()
 	{
+		Alfa(1f);
+	}
+
+	void Alfa(float alfa)
+	{
 		SpriteRenderer sprite = GetComponent<SpriteRenderer>();
 		Color cor = sprite.color;
-		cor.a = 1f;
+		cor.a = alfa;
 		sprite.color = cor;
 	}
 }

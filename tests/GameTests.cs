@@ -9,6 +9,11 @@ public class GameTests
 
 	static GameObject Bola => GameObject.FindGameObjectWithTag("Bola");
 
+	/// <summary>
+	/// The puck's position and velocity.
+	/// </summary>
+	static string Saque => $"{Bola.transform.position} {Bola.GetComponent<Rigidbody2D>().velocity}";
+
 	static void Rodar(float segundos)
 	{
 		for (int i = 0; i < Math.Round(segundos / Cenas.Quadro); i++)
@@ -31,13 +36,13 @@ public class GameTests
 	public void PrimeiroSaque_SaiDaEsquerdaApos08s()
 	{
 		Rodar(0.78f);
-		Assert.Equal("(0.00, 0.00, 0.00) (0.00, 0.00)", $"{Bola.transform.position} {Bola.GetComponent<Rigidbody2D>().velocity}");
+		Assert.Equal("(0.00, 0.00, 0.00) (0.00, 0.00)", Saque);
 		Rodar(0.04f);
-		Assert.Equal("(-1.50, 1.00, 0.00) (-12.00, -20.00)", $"{Bola.transform.position} {Bola.GetComponent<Rigidbody2D>().velocity}");
+		Assert.Equal("(-1.50, 1.00, 0.00) (-12.00, -20.00)", Saque);
 
 		Cenas.Partida().gameonline = true;
 		Rodar(0.82f);
-		Assert.Equal("(-1.50, 1.00, 0.00) (-1.50, -1.00)", $"{Bola.transform.position} {Bola.GetComponent<Rigidbody2D>().velocity}");
+		Assert.Equal("(-1.50, 1.00, 0.00) (-1.50, -1.00)", Saque);
 	}
 
 	[Fact]
@@ -51,7 +56,7 @@ public class GameTests
 		Assert.True(game.pingooal.activeSelf);
 		Rodar(0.06f);
 		Assert.False(game.pingooal.activeSelf);
-		Assert.Equal("(1.50, 1.00, 0.00) (37.50, -20.00)", $"{Bola.transform.position} {Bola.GetComponent<Rigidbody2D>().velocity}");
+		Assert.Equal("(1.50, 1.00, 0.00) (37.50, -20.00)", Saque);
 	}
 
 	/// <summary>

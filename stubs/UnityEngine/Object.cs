@@ -35,17 +35,10 @@ namespace UnityEngine
 			return copy as T;
 		}
 
-		/// <summary>Removes a GameObject with its children, or a component from its GameObject.</summary>
+		/// <summary>Removes a GameObject with its children; the scripts destroy GameObjects only.</summary>
 		public static void Destroy(Object obj)
 		{
-			if (obj is GameObject go)
-			{
-				go.Remove();
-			}
-			else if (obj is Component c)
-			{
-				c.gameObject.components.Remove(c);
-			}
+			(obj as GameObject).Remove();
 		}
 
 		public static T FindObjectOfType<T>() where T : Object
