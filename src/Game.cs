@@ -273,8 +273,7 @@ public class Game : MonoBehaviour
 		// Setting time just past 60.1 keeps the half-time window from opening the panel a second
 		// time.
 		time = 60.12f;
-		int a = palhetasDestroi.Length;
-		for (int i = 0; i <= a-1; i++)
+		for (int i = 0; i < palhetasDestroi.Length; i++)
 		{
 			Destroy(palhetasDestroi[i]);
 		}
