@@ -593,11 +593,11 @@ public class InstaciarFormacao : MonoBehaviour
 	{
 		// Each object is spawned with identity rotation at the marker's world position. Only the
 		// paddles get their prefab rotation back below.
-		gl = Instantiate (palhetaL, posPL.transform.position, Quaternion.identity)as GameObject;
-		gr = Instantiate (palhetaR, posPR.transform.position, Quaternion.identity)as GameObject;
-		gf = Instantiate (fundo, posFundo.transform.position, Quaternion.identity)as GameObject;
-		gm = Instantiate (mascara, posMascara.transform.position, Quaternion.identity)as GameObject;
-		gg = Instantiate (goleiro, posGoleiro.transform.position, Quaternion.identity)as GameObject;
+		gl = Instantiate (palhetaL, posPL.transform.position, Quaternion.identity);
+		gr = Instantiate (palhetaR, posPR.transform.position, Quaternion.identity);
+		gf = Instantiate (fundo, posFundo.transform.position, Quaternion.identity);
+		gm = Instantiate (mascara, posMascara.transform.position, Quaternion.identity);
+		gg = Instantiate (goleiro, posGoleiro.transform.position, Quaternion.identity);
 	
 		
 		#region <> Instanciar na Hierarquia

@@ -51,9 +51,9 @@ public class InstaciarFormacaoOnline : MonoBehaviour
         /// </summary>
         public void InstanciarObjetos()
         {
-            gl = Instantiate(palhetaL, posPL.transform.position, Quaternion.identity) as GameObject;
-            gr = Instantiate(palhetaR, posPR.transform.position, Quaternion.identity) as GameObject;
-            gg = Instantiate(goleiro, posGoleiro.transform.position, Quaternion.identity) as GameObject;
+            gl = Instantiate(palhetaL, posPL.transform.position, Quaternion.identity);
+            gr = Instantiate(palhetaR, posPR.transform.position, Quaternion.identity);
+            gg = Instantiate(goleiro, posGoleiro.transform.position, Quaternion.identity);
             // Parenting after creation keeps each piece at its marker's world position and makes
             // it follow the marker.
             gl.transform.parent = posPL.transform;

@@ -396,8 +396,8 @@ public class InstaciarFormacaoPhoton : MonoBehaviour
 		posFundo = GameObject.Find("Fundo");
 		posMascara = GameObject.Find("Mascara");
 
-		gf = Instantiate(fundo, posFundo.transform.position, Quaternion.identity) as GameObject;
-		gm = Instantiate(mascara, posMascara.transform.position, Quaternion.identity) as GameObject;
+		gf = Instantiate(fundo, posFundo.transform.position, Quaternion.identity);
+		gm = Instantiate(mascara, posMascara.transform.position, Quaternion.identity);
 
 		// The instances become children of the markers so they follow them and can be found under
 		// them.
