@@ -39,7 +39,7 @@ public class Game : MonoBehaviour
 
 	int forceEmX;
 	public GameObject[] buttomReplay;
-	GameObject[] g;
+	GameObject[] bolas;
 
 	[Header("Formação")]
 	public GameObject[] panelFormacao;
@@ -229,11 +229,11 @@ public class Game : MonoBehaviour
 	{
 		// When a new puck exists alongside the old one, one is destroyed so only one stays in
 		// play.
-		g = GameObject.FindGameObjectsWithTag("Bola");
+		bolas = GameObject.FindGameObjectsWithTag("Bola");
 
-		if(g.Length >= 2)
+		if(bolas.Length >= 2)
 		{
-			Destroy(g[0]);
+			Destroy(bolas[0]);
 		}
 	}
 
